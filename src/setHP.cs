@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class setHP : MonoBehaviour {
+
+	private UILabel label; 
+
+
+
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+
+
+		// Looked up every frame; the object must have a UILabel.
+		label = GetComponent<UILabel>();
+		
+		
+		// The maximum of 10 is fixed text, not read from any value.
+		string y = playerstatus.HP.ToString()+"/10" ;
+		
+
+		label.text = y;
+	}
+}

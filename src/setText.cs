@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class setText : MonoBehaviour {
+
+
+	private UILabel label; 
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Needs a UILabel on the same object.
+		label = GetComponent<UILabel>();
+
+
+		string y = playerstatus.coin.ToString()  ;
+
+		label.text = y;
+	}
+}
