@@ -51,9 +51,8 @@ public class atk3 : MonoBehaviour {
 			inya = (GameObject)Instantiate (ya, pos1, Quaternion.identity);//矢プレハブを生成
 			inya.name = "yumiya_3";
 			yacou++;
-			// iro is not called here, so the spawned projectile gets no velocity or rotation from
-			// this class.
 			inya.GetComponent<ya_3>().enabled = true;
+			iro ();
 		}
 
 		
@@ -67,7 +66,7 @@ public class atk3 : MonoBehaviour {
 		Vector3 ene = this. ene.transform.position;
 		
 		Vector3 directionVec = ene - me;
-		// Speed 15 if iro is called from elsewhere.
+		// Speed 15 toward the target.
 		inya.rigidbody2D.velocity = directionVec.normalized * 15.00f;
 		
 		float angle = Mathf.Atan2(directionVec.y, directionVec.x) * Mathf.Rad2Deg;

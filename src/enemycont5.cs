@@ -32,9 +32,8 @@ public class enemycont5 : MonoBehaviour {
 	void Start () {
 		y = -work;
 		fps = 0;
-		// Reads enemypop.countname, not enemypop5, so the name used to find this enemy depends on
-		// that spawner's counter.
-		nameint = enemypop.countname;
+		// Takes enemypop5's spawn counter so this enemy can later find itself by its name.
+		nameint = enemypop5.countname;
 		HPbarset ();
 		if(flag == false){
 			flag = true;

@@ -10,7 +10,7 @@ public class enemylist : MonoBehaviour {
 
 
 
-	public static string[] enemyArray = {"","enemy1","enemy2","enemy3","enemy4","enemy5","nemey6","enemy7","enemy8","enemy9","enemy10","enemy11","enemy12","enemy13"};
+	public static string[] enemyArray = {"","enemy1","enemy2","enemy3","enemy4","enemy5","enemy6","enemy7","enemy8","enemy9","enemy10","enemy11","enemy12","enemy13"};
 
 	private string enemy="";
 

@@ -71,9 +71,8 @@ public class ya_2: MonoBehaviour {
 				enemycontrol.poiHP = (int)(b*0.05f);
 
 				teki = GameObject.Find("enemy1");
-				// Replaces the result of the previous line; the search runs below the arrow, so a
-				// missing child throws here.
-				teki = (GameObject)gameObject.transform.FindChild("enemy1/blood2").gameObject;
+				// The enemy's own blood2 sprite.
+				teki = (GameObject)teki.transform.FindChild("blood2").gameObject;
 				teki.GetComponent<SpriteRenderer>().enabled = true;
 
 			}
