@@ -98,13 +98,12 @@ public class GameTests : Scene
 	{
 		overbutton screen = null;
 		Assert.Contains("loaded", Log(() => screen = Stage.Make("over").AddComponent<overbutton>()));
-		string log = Log(() => screen.title());
-		Assert.Contains("shown", log);
-		Engine.Step();
-		Assert.Equal("title", Application.loadedLevelName);
+		string level = null;
+		Assert.Contains("shown", Log(() => level = Press(screen.title)));
+		Assert.Equal("title", level);
 
 		screen = Stage.Make("over").AddComponent<overbutton>();
-		log = Log(() => { screen.replay(); screen.RequestInterstitial(); });
+		string log = Log(() => { screen.replay(); screen.RequestInterstitial(); });
 		Assert.True(log.IndexOf("shown") < log.IndexOf("destroyed"));
 		Engine.Step();
 		Assert.Equal("Game1", Application.loadedLevelName);
@@ -118,31 +117,20 @@ public class GameTests : Scene
 		{
 			buttontouch screen = Stage.Make("clear").AddComponent<buttontouch>();
 			Engine.Step();
-			screen.nextst();
-			Engine.Step();
-			Assert.Equal(next, Application.loadedLevelName);
+			Assert.Equal(next, Press(screen.nextst));
 		}
 		buttontouch again = Stage.Make("clear").AddComponent<buttontouch>();
-		Assert.Contains("shown", Log(() => again.again()));
-		Engine.Step();
-		Assert.Equal("Game1", Application.loadedLevelName);
-		again = Stage.Make("clear").AddComponent<buttontouch>();
-		again.title();
-		Engine.Step();
-		Assert.Equal("title", Application.loadedLevelName);
+		string level = null;
+		Assert.Contains("shown", Log(() => level = Press(again.again)));
+		Assert.Equal("Game1", level);
+		Assert.Equal("title", Press(Stage.Make("clear").AddComponent<buttontouch>().title));
 	}
 
 	[Fact]
 	public void Plain_buttons_load_title_and_Game1()
 	{
-		button buttons = Stage.Make("buttons").AddComponent<button>();
-		buttons.title();
-		Engine.Step();
-		Assert.Equal("title", Application.loadedLevelName);
-		buttons = Stage.Make("buttons").AddComponent<button>();
-		buttons.replay();
-		Engine.Step();
-		Assert.Equal("Game1", Application.loadedLevelName);
+		Assert.Equal("title", Press(Stage.Make("buttons").AddComponent<button>().title));
+		Assert.Equal("Game1", Press(Stage.Make("buttons").AddComponent<button>().replay));
 	}
 
 	[Theory]

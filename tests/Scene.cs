@@ -39,6 +39,14 @@ public abstract class Scene : IDisposable
 		return frames;
 	}
 
+	/// <summary>The level that loads at the end of the frame in which the button is pressed.</summary>
+	protected static string Press(Action button)
+	{
+		button();
+		Engine.Step();
+		return Application.loadedLevelName;
+	}
+
 	/// <summary>What Debug.Log printed while act ran.</summary>
 	protected static string Log(Action act)
 	{
