@@ -9,7 +9,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		/// <summary>Game time of one frame, in seconds.</summary>
-		public const float deltaTime = 0.02f;
+		internal const float deltaTime = 0.02f;
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static string level;
