@@ -57,6 +57,15 @@ public static class Stage
 		return script;
 	}
 
+	/// <summary>A tower template with its range.</summary>
+	static void Tower<T>(string name, float x, float y) where T : MonoBehaviour, new()
+	{
+		GameObject o = Make(name, x, y);
+		o.layer = Towers;
+		Circle(o, 2.5f);
+		o.AddComponent<T>();
+	}
+
 	public static AudioSource Sound(string name)
 	{
 		return Make(name).AddComponent<AudioSource>();
@@ -100,16 +109,10 @@ public static class Stage
 		else if (three) pop.AddComponent<enemypop3>();
 		else pop.AddComponent<enemypop>();
 
-		Make("pt1", 100f, 200f).AddComponent<attack>();
-		Make("pt2", 120f, 200f).AddComponent<atk2>();
-		Make("pt3", 140f, 200f).AddComponent<atk3>();
-		Make("pt4", 160f, 200f).AddComponent<atk4>();
-		foreach (string pt in new[] { "pt1", "pt2", "pt3", "pt4" })
-		{
-			GameObject tower = GameObject.Find(pt);
-			tower.layer = Towers;
-			Circle(tower, 2.5f);
-		}
+		Tower<attack>("pt1", 100f, 200f);
+		Tower<atk2>("pt2", 120f, 200f);
+		Tower<atk3>("pt3", 140f, 200f);
+		Tower<atk4>("pt4", 160f, 200f);
 		Projectile<ya_rotation>("game_bullet2", 100f, 300f);
 		Projectile<ya_2>("game_bullet3", 120f, 300f);
 		Projectile<ya_3>("bullet2", 140f, 300f);

@@ -97,9 +97,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				foreach (GameObject o in Engine.objects)
-					if (o.GetComponent<Camera>() != null) return o.GetComponent<Camera>();
-				return null;
+				List<Camera> cameras = Engine.All<Camera>();
+				return cameras.Count > 0 ? cameras[0] : null;
 			}
 		}
 

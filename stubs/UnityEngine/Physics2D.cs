@@ -22,15 +22,19 @@ namespace UnityEngine
 		/// </summary>
 		internal static void Step()
 		{
+			HashSet<GameObject> bodies = new HashSet<GameObject>();
 			foreach (Rigidbody2D body in Engine.All<Rigidbody2D>())
+			{
 				body.transform.position += new Vector3(body.velocity.x, body.velocity.y, 0f) * Engine.deltaTime;
+				bodies.Add(body.gameObject);
+			}
 			List<CircleCollider2D> all = Engine.All<CircleCollider2D>();
 			HashSet<(Collider2D, Collider2D)> now = new HashSet<(Collider2D, Collider2D)>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++)
 				{
 					CircleCollider2D newer = all[j], older = all[i];
-					if (!Meet(newer, older)) continue;
+					if (!Meet(newer, older, bodies)) continue;
 					now.Add((newer, older));
 					Tell(newer, older, touching.Contains((newer, older)) ? "OnTriggerStay2D" : "OnTriggerEnter2D");
 				}
@@ -39,9 +43,9 @@ namespace UnityEngine
 			touching = now;
 		}
 
-		static bool Meet(CircleCollider2D a, CircleCollider2D b)
+		static bool Meet(CircleCollider2D a, CircleCollider2D b, HashSet<GameObject> bodies)
 		{
-			if (a.rigidbody2D == null && b.rigidbody2D == null) return false;
+			if (!bodies.Contains(a.gameObject) && !bodies.Contains(b.gameObject)) return false;
 			if (ignored.Contains((a.gameObject.layer, b.gameObject.layer))) return false;
 			Vector2 d = a.transform.position - b.transform.position;
 			return d.x * d.x + d.y * d.y < (a.radius + b.radius) * (a.radius + b.radius);
