@@ -132,7 +132,6 @@ public static class Stage
 			Circle(wall, 10.5f);
 		}
 		Physics2D.IgnoreLayerCollision(Projectiles, Towers);
-		Physics2D.IgnoreLayerCollision(Projectiles, Path);
 	}
 
 	/// <summary>Presses tower button 1 to 4, then taps the map at screen pixel x, y.</summary>

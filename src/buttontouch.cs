@@ -85,6 +85,11 @@ public class buttontouch : MonoBehaviour {
 		// Reset after subscribing so the new ad starts as not closed.
 		is_close_interstitial = false;
 	}
+	// The ad is released when the screen goes, shown or not.
+	void OnDestroy()
+	{
+		interstitial.Destroy ();
+	}
 	private void HandleAdClosed(object sender, System.EventArgs e)
 	{
 		is_close_interstitial = true;

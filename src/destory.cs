@@ -2,7 +2,7 @@ using UnityEngine;
 using GoogleMobileAds.Api;
 
 /// <summary>
-/// Goal zone: every object entering costs one life and is removed.
+/// Goal zone: every enemy entering costs one life and is removed.
 /// </summary>
 public class destory : MonoBehaviour {
 	GameObject se;
@@ -18,7 +18,8 @@ public class destory : MonoBehaviour {
 	
 	}
 	void OnTriggerEnter2D(Collider2D coll) {
-		// Any collider entering costs a life, not only enemies.
+		// Only enemies cost a life; a missed arrow flies on.
+		if(!coll.gameObject.name.StartsWith("enemy")) return;
 		playerstatus.HP--;
 		au.Play ();
 		// Equality check: if HP is already below zero it never triggers the game over scene again.

@@ -70,6 +70,12 @@ public class overbutton : MonoBehaviour {
 
     }
 
+    // The ad is released when the screen goes, shown or not.
+    void OnDestroy()
+    {
+        interstitial.Destroy();
+    }
+
     /// <summary>
     /// インタースティシャルを閉じたとき
     /// </summary>

@@ -114,6 +114,11 @@ public class FightTests : Scene
 	public void An_enemy_at_the_goal_costs_a_life_and_the_tenth_loses_the_game()
 	{
 		Stage.Build("Game1");
+		GameObject missed = (GameObject)Object.Instantiate(Find("game_bullet2"), new Vector3(-2.65f, -2f, 0f), Quaternion.identity);
+		missed.name = "yumiya";
+		missed.rigidbody2D.velocity = new Vector2(0f, -5f);
+		Steps(20);
+		Assert.Equal((10, 0), (playerstatus.HP, enemypop.enemydel));
 		Until(() => Find("enemy1") != null, 200);
 		Until(() => Find("enemy1") == null, 2000);
 		Assert.Equal(9, playerstatus.HP);

@@ -133,7 +133,11 @@ namespace UnityEngine
 			{
 				Component c = (Component)obj;
 				c.gameObject.components.Remove(c);
-				if (c is Behaviour b && b.awake && b.enabled) Send(b, "OnDisable");
+				if (c is Behaviour b && b.awake)
+				{
+					if (b.enabled) Send(b, "OnDisable");
+					Send(b, "OnDestroy");
+				}
 			}
 			obj.destroyed = true;
 		}
