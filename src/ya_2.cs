@@ -15,7 +15,7 @@ public class ya_2: MonoBehaviour {
 	public static int genHP;
 	public static int poiHP;
 	
-	private int b;
+	private int damage;
 
 	public bool flag;
 	
@@ -32,7 +32,7 @@ public class ya_2: MonoBehaviour {
 
 		se = GameObject.Find("SE");
 		
-		b = 200;
+		damage = 200;
 		
 		flag = true;
 	
@@ -68,7 +68,7 @@ public class ya_2: MonoBehaviour {
 			if(ran == 0){
 
 				// 200 × 0.05 gives 10.
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 
 				teki = GameObject.Find("enemy1");
 				// The enemy's own blood2 sprite.
@@ -80,9 +80,9 @@ public class ya_2: MonoBehaviour {
 
 			// Set for all three enemy types, because the arrow doesn't know which script the
 			// target uses.
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 
 
@@ -98,14 +98,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -117,14 +117,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -136,14 +136,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -155,14 +155,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -174,14 +174,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -193,14 +193,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -213,14 +213,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 
 			audioSource.Play(); 
@@ -233,14 +233,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -252,13 +252,13 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -271,13 +271,13 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -290,14 +290,14 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -310,13 +310,13 @@ public class ya_2: MonoBehaviour {
 			
 			if(ran == 0){
 				
-				enemycontrol.poiHP = (int)(b*0.05f);
+				enemycontrol.poiHP = (int)(damage*0.05f);
 				
 			}
 			
-			enemycontrol.genHP = b;
-			enemycont3.genHP = b;
-			enemycont5.genHP = b;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			audioSource.Play(); 
 			
 

@@ -11,7 +11,7 @@ public class ya_3 : MonoBehaviour {
 	
 	public static int genHP;
 
-	private int c;
+	private int damage;
 
 
 
@@ -24,7 +24,7 @@ public class ya_3 : MonoBehaviour {
 
 		se = GameObject.Find("SE");
 
-		c = 800;
+		damage = 800;
 	
 		audioSource = se.GetComponent<AudioSource>();
 		
@@ -45,19 +45,19 @@ public class ya_3 : MonoBehaviour {
 
 			// Has to be set before the enemy's trigger reads genHP in the same physics step;
 			// otherwise the last value is used.
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
 			audioSource.Play(); 
-			enemycont5.genHP = c;
+			enemycont5.genHP = damage;
 			Destroy(onya);
 		}
 		
 		if(coll.gameObject.name == "enemy2"){
 			
 			
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -65,9 +65,9 @@ public class ya_3 : MonoBehaviour {
 		
 		if(coll.gameObject.name == "enemy3"){
 			
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -75,9 +75,9 @@ public class ya_3 : MonoBehaviour {
 		
 		if(coll.gameObject.name == "enemy4"){
 			
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -85,9 +85,9 @@ public class ya_3 : MonoBehaviour {
 		
 		if(coll.gameObject.name == "enemy5"){
 			
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -96,9 +96,9 @@ public class ya_3 : MonoBehaviour {
 		if(coll.gameObject.name == "enemy6"){
 			
 
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -107,9 +107,9 @@ public class ya_3 : MonoBehaviour {
 		if(coll.gameObject.name == "enemy7"){
 			
 
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -118,9 +118,9 @@ public class ya_3 : MonoBehaviour {
 		if(coll.gameObject.name == "enemy8"){
 			
 
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -129,9 +129,9 @@ public class ya_3 : MonoBehaviour {
 		if(coll.gameObject.name == "enemy9"){
 			
 
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -140,9 +140,9 @@ public class ya_3 : MonoBehaviour {
 		if(coll.gameObject.name == "enemy10"){
 			
 
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -152,9 +152,9 @@ public class ya_3 : MonoBehaviour {
 			
 			
 
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -163,9 +163,9 @@ public class ya_3 : MonoBehaviour {
 		if(coll.gameObject.name == "enemy12"){
 			
 
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);
@@ -176,9 +176,9 @@ public class ya_3 : MonoBehaviour {
 			
 	
 			
-			enemycontrol.genHP = c;
-			enemycont3.genHP = c;
-			enemycont5.genHP = c;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 
 			audioSource.Play(); 
 			Destroy(onya);

@@ -12,14 +12,14 @@ public class ya_4 : MonoBehaviour {
 	GameObject se;
 
 	public static int genHP;
-	int d;
+	int damage;
 
 	AudioSource aud;
 
 	// Use this for initialization
 	void Start () {
 		onya = this.gameObject;
-		d = 1000;
+		damage = 1000;
 		se = GameObject.Find ("SErok");
 		aud = se.GetComponent<AudioSource> ();
 	}
@@ -41,93 +41,93 @@ public class ya_4 : MonoBehaviour {
 		if (coll.gameObject.name == "enemy1") {
 			// Shared static damage: whichever arrow touched an enemy last sets the value every
 			// enemy type uses on its next hit.
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy2") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy3") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy4") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy5") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy6") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy7") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy8") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy9") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy10") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy11") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy12") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy13") {
-			enemycontrol.genHP = d;
-			enemycont3.genHP = d;
-			enemycont5.genHP = d;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			aud.Play ();
 			Destroy (onya);
 		}

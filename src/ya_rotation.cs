@@ -7,7 +7,7 @@ using UnityEngine;
 public class ya_rotation : MonoBehaviour {
 	GameObject onya;
 	public static int genHP;
-	int a;
+	int damage;
 	GameObject se;
 	AudioSource audioSource;
 
@@ -17,7 +17,7 @@ public class ya_rotation : MonoBehaviour {
 		// Find runs once at start; if no object named SE exists, se is null and reading its
 		// AudioSource throws here.
 		se = GameObject.Find ("SE");
-		a = 200;
+		damage = 200;
 		audioSource = se.GetComponent<AudioSource> ();
 	}
 	
@@ -34,94 +34,94 @@ public class ya_rotation : MonoBehaviour {
 			audioSource.Play ();
 			// Sets damage for all three enemy controller types, since the arrow does not know
 			// which script the hit enemy carries.
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy2") {
 			audioSource.Play ();
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 		}
 		if (coll.gameObject.name == "enemy3") {
 			// From enemy3 on, the sound starts after Destroy; this still plays because Destroy
 			// takes effect at the end of the frame and the AudioSource is on another object.
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy4") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy5") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy6") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy7") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy8") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy9") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy10") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy11") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy12") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
 		if (coll.gameObject.name == "enemy13") {
-			enemycontrol.genHP = a;
-			enemycont3.genHP = a;
-			enemycont5.genHP = a;
+			enemycontrol.genHP = damage;
+			enemycont3.genHP = damage;
+			enemycont5.genHP = damage;
 			Destroy (onya);
 			audioSource.Play ();
 		}
