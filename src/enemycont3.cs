@@ -67,11 +67,6 @@ public class enemycont3 : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D(Collider2D coll) {
-		int a = attack.yacou - 1;
-		int b = atk2.yacou - 1;
-		int c = atk3.yacou - 1;
-		int d = atk4.yacou - 1;
-
 		if (coll.gameObject.name == "yumiya") {
 			// genHP was set by the arrow on the same contact; if the enemy's trigger runs first,
 			// it subtracts the previous arrow's damage.

@@ -63,11 +63,6 @@ public class enemycont5 : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D(Collider2D coll) {
-		int a = attack.yacou - 1;
-		int b = atk2.yacou - 1;
-		int c = atk3.yacou - 1;
-		int d = atk4.yacou - 1;
-
 		if (coll.gameObject.name == "yumiya") {
 			// Damage comes from the static genHP last written by any arrow, not from the arrow
 			// that hit.

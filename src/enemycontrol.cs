@@ -289,7 +289,7 @@ public class enemycontrol : MonoBehaviour {
 		// division by zero, a NaN bar.
 		MAXHP = HP;
 		
-		hpbar = (GameObject)gameObject.transform.FindChild("HPbar/controler").gameObject;
+		hpbar = gameObject.transform.FindChild("HPbar/controler").gameObject;
 		hpbar.transform.localScale = new Vector3(1,1,1);
 		
 	}
@@ -299,7 +299,7 @@ public class enemycontrol : MonoBehaviour {
 		// Example: HP 600 of 1000 gives a bar scale of 0.6; overkill gives a negative scale.
 		HPBar = (float)HP/(float)MAXHP;
 		
-		hpbar = (GameObject)gameObject.transform.FindChild("HPbar/controler").gameObject;
+		hpbar = gameObject.transform.FindChild("HPbar/controler").gameObject;
 		hpbar.transform.localScale = new Vector3(HPBar,1,1);
 		
 	}

@@ -72,7 +72,7 @@ public class ya_2: MonoBehaviour {
 
 				teki = GameObject.Find("enemy1");
 				// The enemy's own blood2 sprite.
-				teki = (GameObject)teki.transform.FindChild("blood2").gameObject;
+				teki = teki.transform.FindChild("blood2").gameObject;
 				teki.GetComponent<SpriteRenderer>().enabled = true;
 
 			}
