@@ -12,8 +12,6 @@ public class enemylist : MonoBehaviour {
 
 	public static string[] enemyArray = {"","enemy1","enemy2","enemy3","enemy4","enemy5","enemy6","enemy7","enemy8","enemy9","enemy10","enemy11","enemy12","enemy13"};
 
-	private string enemy="";
-
 
 
 
@@ -22,8 +20,7 @@ public class enemylist : MonoBehaviour {
 	/// Indices outside 0 to 13 throw an out-of-range exception.
 	/// </summary>
 	public string  enemyre(int x){
-		enemy = enemyArray[x].ToString();
-		return enemy;
+		return enemyArray[x];
 	}
 	
 

@@ -22,9 +22,6 @@ public class setHP : MonoBehaviour {
 		
 		
 		// The maximum of 10 is fixed text, not read from any value.
-		string y = playerstatus.HP.ToString()+"/10" ;
-		
-
-		label.text = y;
+		label.text = playerstatus.HP.ToString()+"/10";
 	}
 }

@@ -17,8 +17,6 @@ public class setText : MonoBehaviour {
 		label = GetComponent<UILabel>();
 
 
-		string y = playerstatus.coin.ToString()  ;
-
-		label.text = y;
+		label.text = playerstatus.coin.ToString();
 	}
 }

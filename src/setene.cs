@@ -16,8 +16,6 @@ public class setene : MonoBehaviour {
 		
 		
 		// Wave of 10, matching the wave count that loads the clear screen.
-		string y = playerstatus.enemys.ToString()  +"/10";
-		
-		label.text = y;
+		label.text = playerstatus.enemys.ToString()+"/10";
 	}
 }
