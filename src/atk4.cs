@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Tower firing rocket2 copies every 120 trigger-stay callbacks, the slowest of the towers shown.
+/// Tower firing rocket2 copies every 120 trigger-stay callbacks, the slowest of the four towers.
 /// </summary>
 public class atk4 : MonoBehaviour {
 

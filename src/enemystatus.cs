@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Static enemy stat slots; none of the shown code reads them.
+/// Static enemy stat slots; none of the scripts reads them.
 /// </summary>
 public class enemystatus : MonoBehaviour {
 
